@@ -190,6 +190,7 @@ namespace UnityEngine
         public string text { get; private set; }
         public string error { get; private set; }
 
+        // waits a little for the download, so that the frames don't spin while it runs
         internal bool isDone => download.Wait(10);
 
         async Task Get(string url)

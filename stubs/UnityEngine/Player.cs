@@ -23,9 +23,15 @@ namespace UnityEngine
                 var behaviours = Behaviours.ToList();
                 var waiting = routines.ToList();
                 foreach (var behaviour in behaviours.Where(b => !b.awoken && Playing(b)))
-                    Call(behaviour, "Awake", b => b.awoken = true);
+                {
+                    behaviour.awoken = true;
+                    Call(behaviour, "Awake");
+                }
                 foreach (var behaviour in behaviours.Where(b => b.awoken && !b.started && Playing(b)))
-                    Call(behaviour, "Start", b => b.started = true);
+                {
+                    behaviour.started = true;
+                    Call(behaviour, "Start");
+                }
                 foreach (var routine in waiting.Where(r => r.Ready()))
                     if (!routine.Next())
                         routines.Remove(routine);
@@ -42,9 +48,9 @@ namespace UnityEngine
 
         static bool Playing(MonoBehaviour behaviour) => !behaviour.gameObject.isAsset && behaviour.gameObject.activeInHierarchy;
 
-        static void Call(MonoBehaviour behaviour, string message, System.Action<MonoBehaviour> mark)
+        // private methods, as Unity calls them
+        static void Call(MonoBehaviour behaviour, string message)
         {
-            mark(behaviour);
             behaviour.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null)
                 ?.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, null, null);
         }

@@ -63,5 +63,6 @@ public class UpdateCheckTests
         Assert.Equal(new[] { false, false, false }, Shown(app.WaitPnale, app.ChooseUpdataPnale, app.MustUpdataPnale));
         Assert.Equal(new[] { "检测不出版本差异.....", "LoadLevel Scene1" }, Said(() => Scene0("3", 4)));
         Assert.Equal(new[] { "验证失败....", "LoadLevel Scene1" }, Said(() => Scene0(null, 3)));
+        Assert.Equal(new[] { "验证失败....", "LoadLevel Scene1" }, Said(() => Scene0("<html>portal</html>", 3)));
     }
 }

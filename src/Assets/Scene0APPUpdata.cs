@@ -53,10 +53,8 @@ public class Scene0APPUpdata : MonoBehaviour {
 
         yield return new WaitForSeconds(1);
 
-        if (www != null && string.IsNullOrEmpty(www.error))
+        if (www != null && string.IsNullOrEmpty(www.error) && int.TryParse(www.text, out ServerVersionNum))
         {
-            ServerVersionNum = int.Parse(www.text);
-
             if (ServerVersionNum - LocalVersionNum >= 2)
             {
                 WaitPnale.SetActive(false);

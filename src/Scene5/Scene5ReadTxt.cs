@@ -34,19 +34,19 @@ public class Scene5ReadTxt : MonoBehaviour {
             {
                 if (l == 0)
                 {
-                    _myScene5InfoScript.TatleName.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][0].ToString();
+                    _myScene5InfoScript.TatleName.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][0];
                 }
                 else if (l == 1)
                 {
-                    _myScene5InfoScript.SkillName.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][1].ToString();
+                    _myScene5InfoScript.SkillName.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][1];
                 }
                 else  if (l == 2)
                 {
-                    _myScene5InfoScript.TOPLevel.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][2].ToString();
+                    _myScene5InfoScript.TOPLevel.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][2];
                 }
                 else if (l == 3)
                 {
-                    _myScene5InfoScript.SkillInfo.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][3].ToString();
+                    _myScene5InfoScript.SkillInfo.text = ReadTextScript.Instance.ReadText(TargetTxt)[i][3];
                 }
                 else
                     return;

@@ -41,7 +41,7 @@ public class Scene6ReadTxt_Suit : MonoBehaviour {
 
     void ReadTxt()
     {
-        TatleTxt.text = ReadTextScript.Instance.ReadText(TargrtText)[0][0].ToString();
+        TatleTxt.text = ReadTextScript.Instance.ReadText(TargrtText)[0][0];
         TatleTxt.text = TatleTxt.text.Replace("\\n", "\n");
 
         for (int i = 1; i < hang; i++)
@@ -52,7 +52,7 @@ public class Scene6ReadTxt_Suit : MonoBehaviour {
 
             _myScene6Info_Suit.transform.SetParent(Content.transform);
 
-            _myScene6Info_SuitScript.SuitInfo.text = ReadTextScript.Instance.ReadText(TargrtText)[i][0].ToString();
+            _myScene6Info_SuitScript.SuitInfo.text = ReadTextScript.Instance.ReadText(TargrtText)[i][0];
 
 
             if (i == 1)

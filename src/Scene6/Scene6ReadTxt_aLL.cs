@@ -42,12 +42,12 @@ public class Scene6ReadTxt_aLL : MonoBehaviour {
             {
                 if (l == 0)
                 {
-                    _myScene6InfoScript_ALL.TatleName.text = ReadTextScript.Instance.ReadText(SuitAllTxt)[i][0].ToString();
+                    _myScene6InfoScript_ALL.TatleName.text = ReadTextScript.Instance.ReadText(SuitAllTxt)[i][0];
                     cheakImg();
                 }
                 else if (l == 1)
                 {
-                    _myScene6InfoScript_ALL.SuitInfo.text = ReadTextScript.Instance.ReadText(SuitAllTxt)[i][1].ToString();
+                    _myScene6InfoScript_ALL.SuitInfo.text = ReadTextScript.Instance.ReadText(SuitAllTxt)[i][1];
                 }
                 else
                     return;

@@ -38,7 +38,7 @@ public class Scene7ReadTxt : MonoBehaviour
 	{
 		for(int i = 0; i < hang;i++)
 		{
-			_myScene7Info = (GameObject)Instantiate(Scene7Info_Prefab);
+			_myScene7Info = Instantiate(Scene7Info_Prefab);
 			_myScene7InfoScript = _myScene7Info.GetComponent<Scene7InfoScript>();
 			_myScene7Info.transform.SetParent(Content.transform);
 			
@@ -46,12 +46,12 @@ public class Scene7ReadTxt : MonoBehaviour
 			{
 				if(s == 0)
 				{
-					_myScene7InfoScript.TatleName.text = ReadTextScript.Instance.ReadText(TargetText)[i][0].ToString();
-					_myScene7InfoScript.WeaponImg.sprite = Resources.Load(WeaponChooseImgPath + this.WeaponTypeName + "/" + _myScene7InfoScript.TatleName.text.ToString(), typeof(Sprite)) as Sprite; 
+					_myScene7InfoScript.TatleName.text = ReadTextScript.Instance.ReadText(TargetText)[i][0];
+					_myScene7InfoScript.WeaponImg.sprite = Resources.Load(WeaponChooseImgPath + this.WeaponTypeName + "/" + _myScene7InfoScript.TatleName.text, typeof(Sprite)) as Sprite; 
 				}
 				else if(s == 1)
 				{
-					_myScene7InfoScript.WeaponInfo.text = ReadTextScript.Instance.ReadText(TargetText)[i][1].ToString();
+					_myScene7InfoScript.WeaponInfo.text = ReadTextScript.Instance.ReadText(TargetText)[i][1];
 				}
 				else
 				{

@@ -25,6 +25,6 @@ public class UsrellyFastGoPanle : MonoBehaviour
 
 	void OpenTargrtScene(int index)
 	{
-		Application.LoadLevel(this.SceneNameList[index].ToString());
+		Application.LoadLevel(this.SceneNameList[index]);
 	}
 }

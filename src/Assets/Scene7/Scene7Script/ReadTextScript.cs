@@ -11,9 +11,9 @@ public class ReadTextScript : MonoBehaviour
 	private static string[] m_Array;
 	private static string[][] m_Allarray;
 
-	public string[][] ReadText(TextAsset TT)
+	public string[][] ReadText(TextAsset TargetText)
 	{
-		m_Array = TT.text.Split(new char[]{'\n'});
+		m_Array = TargetText.text.Split(new char[]{'\n'});
 		
 		m_Allarray = new string[m_Array.Length][];
 		
